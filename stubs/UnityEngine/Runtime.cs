@@ -109,26 +109,32 @@ namespace UnityEngine
         public static void RunFrame()
         {
             inFrame = true;
-            Time.Advance(step);
-            MonoBehaviour[] behaviours = SceneManager.objects.Where(o => o.activeInHierarchy)
-                .SelectMany(o => o.components.OfType<MonoBehaviour>()).ToArray();
-            foreach (MonoBehaviour b in behaviours.Where(b => b != null && !b.started))
+            try
             {
-                b.started = true;
-                b.Call("Start");
+                Time.Advance(step);
+                MonoBehaviour[] behaviours = SceneManager.objects.Where(o => o.activeInHierarchy)
+                    .SelectMany(o => o.components.OfType<MonoBehaviour>()).ToArray();
+                foreach (MonoBehaviour b in behaviours.Where(b => b != null && !b.started))
+                {
+                    b.started = true;
+                    b.Call("Start");
+                }
+                foreach (MonoBehaviour b in behaviours.Where(b => b != null && b.gameObject.activeInHierarchy))
+                {
+                    b.Call("Update");
+                }
+                var due = invokes.Where(i => i.time <= Time.time).OrderBy(i => i.time).ToList();
+                invokes.RemoveAll(due.Contains);
+                foreach (var (behaviour, method, _) in due.Where(i => i.behaviour != null))
+                {
+                    behaviour.Call(method);
+                }
+                Input.keyDown = KeyCode.None;
             }
-            foreach (MonoBehaviour b in behaviours.Where(b => b != null && b.gameObject.activeInHierarchy))
+            finally
             {
-                b.Call("Update");
+                inFrame = false;
             }
-            var due = invokes.Where(i => i.time <= Time.time).OrderBy(i => i.time).ToList();
-            invokes.RemoveAll(due.Contains);
-            foreach (var (behaviour, method, _) in due.Where(i => i.behaviour != null))
-            {
-                behaviour.Call(method);
-            }
-            Input.keyDown = KeyCode.None;
-            inFrame = false;
             SceneManager.EndFrame();
         }
     }

@@ -12,4 +12,12 @@ public class LevelTests
         Assert.Contains("shape 2: square at (-0.87, -0.5), z 90, scale 1", shown);
         Assert.Contains("ball (0.25, 1.8), basket (0.5, -3.5)", shown);
     }
+
+    [Fact]
+    public void PreviousFromTheFirstLevelOfADifficultyLaysOutTheLastOfTheOneBefore()
+    {
+        string shown = Game.AtLevel("Medium", 31).Show("press Previous", "show");
+        Assert.Contains("scene 1, Easy level 30 (Level 30)", shown);
+        Assert.Contains("stone: triangle at (0.5, 2.1), z 0, scale 0.75, colour (85, 0, 0)", shown);
+    }
 }

@@ -255,6 +255,8 @@ public class LevelController : MonoBehaviour
         }
         goList = new Transform[MaxShape];
         stoneList = new Transform[MaxShape];
+        CircleClickController._Instance.playableCircleIndex = -1;
+        CircleClickController._Instance.playableCircle = new Transform[CircleClickController._Instance.maxCircle];
         setBallParameter();
         ObjectController._Instance.levelComplete.SetActive(false);
         CollisionController._Instance.disableCollision = false;

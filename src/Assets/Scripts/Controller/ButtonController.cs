@@ -111,7 +111,7 @@ public class ButtonController : MonoBehaviour {
 	{
 		if (!CollisionController._Instance.disableCollision && LevelController._Instance.level > 1) {
 			AudioManager._Instance.ButtonSound ();
-			if (LevelController._Instance.level % LevelController._Instance.maxLevelAsEasy == 0) {				
+			if (LevelController._Instance.level % LevelController._Instance.maxLevelAsEasy == 1) {				
 				DecreaseDifficulty ();
 			}
 			LevelDesigner._Instance.SetShapes (--LevelController._Instance.level);
