@@ -24,7 +24,8 @@ public class Player
         SceneManager.RegisterScene(0, Scenes.BuildMenu);
         SceneManager.RegisterScene(1, Scenes.BuildGame);
         SceneManager.LoadScene(0);
-        PlayerLoop.RunFrame();
+        Frames(2); // the level screen's boxes are set in the second frame
+
     }
 
     // Runs one command; false once the game has quit or was told to.
@@ -130,7 +131,7 @@ public class Player
         }
         output.WriteLine("difficulty " + PlayerPrefs.GetString("Difficulty") + ": Easy " + o.Easy.GetComponent<Image>().color
             + ", Medium " + o.Medium.GetComponent<Image>().color + ", Hard " + o.Hard.GetComponent<Image>().color);
-        Transform grid = LevelNoController._Instance.transform;
+        Transform grid = GameObject.Find("Grid").transform;
         for (int i = 0; i < grid.childCount; i++)
         {
             Transform box = grid.GetChild(i);

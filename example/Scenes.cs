@@ -9,15 +9,9 @@ public static class Scenes
     // Scene 0: the menu, with its main, level and help screens and the demo ball.
     public static void BuildMenu()
     {
-        GameObject managers = new GameObject("Managers");
-        ObjectController objects = managers.AddComponent<ObjectController>();
-        AddAudio(managers);
-        ButtonController buttons = managers.AddComponent<ButtonController>();
-        managers.AddComponent<LevelController>();
+        GameObject managers = AddManagers(out ObjectController objects, out ButtonController buttons);
         managers.AddComponent<CircleClickController>();
-
         objects.camera = AddCamera();
-        objects.camera.gameObject.AddComponent<CollisionController>();
         Transform canvas = new GameObject("Canvas").transform;
 
         objects.MainScreen = Make("MainScreen", canvas, Vector3.zero);
@@ -26,10 +20,7 @@ public static class Scenes
         AddButton("RateUs", objects.MainScreen.transform, new Vector3(400, 300, 0), buttons.RateUsButtonClick);
         AddButton("Facebook", objects.MainScreen.transform, new Vector3(680, 300, 0), buttons.FbShareClick);
         AddButton("Instagram", objects.MainScreen.transform, new Vector3(900, 300, 0), buttons.InstaShareClick);
-        objects.SoundOn = new Sprite("soundOn", new Vector2(1, 1));
-        objects.SounOff = new Sprite("soundOff", new Vector2(1, 1));
-        objects.SoundButton = AddButton("Sound", canvas, new Vector3(980, 1820, 0), buttons.SetSound);
-        objects.SoundButton.GetComponent<Image>().sprite = objects.SoundOn;
+        AddSoundButton(objects, buttons, canvas, new Vector3(980, 1820, 0));
 
         objects.LevelScreen = Make("LevelScreen", canvas, Vector3.zero);
         objects.LevelScreen.SetActive(false);
@@ -63,17 +54,12 @@ public static class Scenes
     // Scene 1: the game.
     public static void BuildGame()
     {
-        GameObject managers = new GameObject("Managers");
-        ObjectController objects = managers.AddComponent<ObjectController>();
-        AddAudio(managers);
-        ButtonController buttons = managers.AddComponent<ButtonController>();
-        managers.AddComponent<LevelController>();
+        GameObject managers = AddManagers(out ObjectController objects, out ButtonController buttons);
         managers.AddComponent<LevelDesigner>();
         managers.AddComponent<CircleClickController>();
         managers.AddComponent<CircleController>();
 
         objects.camera = AddCamera();
-        objects.camera.gameObject.AddComponent<CollisionController>();
         objects.basket = AddSprite(Make("Basket", null, Vector3.zero), "basket", 1);
         objects.basket.AddComponent<CollisionController>();
         objects.ball = AddBall(Vector3.zero);
@@ -104,10 +90,7 @@ public static class Scenes
         objects.MenuItem.SetActive(false);
         AddButton("Home", objects.MenuItem.transform, new Vector3(1000, 1700, 0), buttons.setHome);
         AddButton("Levels", objects.MenuItem.transform, new Vector3(1000, 1580, 0), buttons.SetLevelScreen);
-        objects.SoundOn = new Sprite("soundOn", new Vector2(1, 1));
-        objects.SounOff = new Sprite("soundOff", new Vector2(1, 1));
-        objects.SoundButton = AddButton("Sound", objects.MenuItem.transform, new Vector3(1000, 1460, 0), buttons.SetSound);
-        objects.SoundButton.GetComponent<Image>().sprite = objects.SoundOn;
+        AddSoundButton(objects, buttons, objects.MenuItem.transform, new Vector3(1000, 1460, 0));
 
         objects.levelComplete = Make("LevelComplete", canvas, Vector3.zero);
         objects.levelComplete.SetActive(false);
@@ -143,10 +126,20 @@ public static class Scenes
         return o;
     }
 
+    // The main camera, with the collider of the screen's edge.
     private static Camera AddCamera()
     {
         GameObject o = Make("Main Camera", null, new Vector3(0, 0, -10), "MainCamera");
+        o.AddComponent<CollisionController>();
         return o.AddComponent<Camera>();
+    }
+
+    private static void AddSoundButton(ObjectController objects, ButtonController buttons, Transform parent, Vector3 position)
+    {
+        objects.SoundOn = new Sprite("soundOn", new Vector2(1, 1));
+        objects.SounOff = new Sprite("soundOff", new Vector2(1, 1));
+        objects.SoundButton = AddButton("Sound", parent, position, buttons.SetSound);
+        objects.SoundButton.GetComponent<Image>().sprite = objects.SoundOn;
     }
 
     private static GameObject AddBall(Vector3 position)
@@ -154,6 +147,17 @@ public static class Scenes
         GameObject ball = AddSprite(Make("Ball", null, position), "ball", 0.3f);
         ball.AddComponent<Rigidbody2D>();
         return ball;
+    }
+
+    // The scene's first object: its controllers, each Start finding the _Instance it reads.
+    private static GameObject AddManagers(out ObjectController objects, out ButtonController buttons)
+    {
+        GameObject managers = new GameObject("Managers");
+        objects = managers.AddComponent<ObjectController>();
+        AddAudio(managers);
+        buttons = managers.AddComponent<ButtonController>();
+        managers.AddComponent<LevelController>();
+        return managers;
     }
 
     private static void AddAudio(GameObject managers)

@@ -11,13 +11,14 @@ namespace UnityEngine
     public static class Time
     {
         public static float timeScale = 1;
+        private static double clock; // kept in double, so that a long run does not drift
         public static float deltaTime { get; private set; }
-        public static float time { get; private set; }
+        public static float time => (float)clock;
 
         internal static void Advance(float step)
         {
             deltaTime = step * timeScale;
-            time += deltaTime;
+            clock += deltaTime;
         }
     }
 
