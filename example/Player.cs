@@ -25,7 +25,6 @@ public class Player
         SceneManager.RegisterScene(1, Scenes.BuildGame);
         SceneManager.LoadScene(0);
         Frames(2); // the level screen's boxes are set in the second frame
-
     }
 
     // Runs one command; false once the game has quit or was told to.
