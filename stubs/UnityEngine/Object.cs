@@ -122,7 +122,7 @@ namespace UnityEngine
         public string tag => gameObject.tag;
         public override string name { get => gameObject.name; set => gameObject.name = value; }
 
-        internal override bool IsAlive => !destroyed && gameObject != null;
+        internal override bool IsAlive => gameObject != null;
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
 

@@ -50,9 +50,9 @@ namespace UnityEngine.SceneManagement
                 loading = true;
                 builds[index]();
                 loading = false;
-                foreach (MonoBehaviour b in objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToArray())
+                foreach (GameObject o in objects.ToArray())
                 {
-                    b.Call("Awake");
+                    Wake(o);
                 }
                 PlayerLoop.output("scene " + index + " loaded");
             }
@@ -61,7 +61,12 @@ namespace UnityEngine.SceneManagement
         internal static void Enter(GameObject clone)
         {
             objects.Add(clone);
-            foreach (MonoBehaviour b in clone.components.OfType<MonoBehaviour>())
+            Wake(clone);
+        }
+
+        private static void Wake(GameObject o)
+        {
+            foreach (MonoBehaviour b in o.components.OfType<MonoBehaviour>().ToArray())
             {
                 b.Call("Awake");
             }
