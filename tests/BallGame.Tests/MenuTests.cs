@@ -16,6 +16,16 @@ public class MenuTests
     }
 
     [Fact]
+    public void AFirstRunTakesEasyAndBoxOneLaysOutEasyLevelOne()
+    {
+        Game game = new Game();
+        Assert.Contains("difficulty Easy: Easy (138, 138, 0), Medium (16, 72, 60), Hard (16, 72, 60)", game.Show("click 0 0.5", "wait 1", "show"));
+        string shown = game.Show("press Box1", "wait 1", "show");
+        Assert.Contains("shape 0: square at (-1, 2)", shown);
+        Assert.Contains("ball (-1, 2), basket (1, -3.5)", shown);
+    }
+
+    [Fact]
     public void TappingTheBigCircleReopensTheMenuOnTheLevelScreen()
     {
         Game game = new Game();

@@ -58,6 +58,10 @@ public class LevelController : MonoBehaviour
                 {
                     ButtonController._Instance.SetMedium();
                 }
+                else
+                {
+                    ButtonController._Instance.SetEasy();
+                }
                 PlayerPrefs.SetInt("LevelScreen", 0);
             }
             else
