@@ -37,7 +37,7 @@ public class Player
                 break;
             case "click" when words.Length == 3:
                 Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(Number(words[1]), Number(words[2]), 0));
-                Input.mouseHeld = true;
+                Input.mouseHeld = Input.mouseDown = true;
                 Frames(TapFrames);
                 Input.mouseHeld = false;
                 break;

@@ -1,4 +1,4 @@
-// Stand-in for Unity's value types: Vector2, Vector3, Quaternion, Color, Rect, Bounds, Ray. Only what the game and example/ call.
+// Stand-in for Unity's value types: Vector2, Vector3, Quaternion, Color, Rect, Bounds, Ray, and Mathf. Only what the game and example/ call.
 using System;
 
 namespace UnityEngine
@@ -100,6 +100,18 @@ namespace UnityEngine
         {
             double d = Math.Round(radians * 180 / Math.PI, 4) % 360;
             return (float)(d < 0 ? d + 360 : d);
+        }
+    }
+
+    public static class Mathf
+    {
+        public static float Abs(float f) => Math.Abs(f);
+
+        // The shortest turn from current to target, in degrees from -180 to 180.
+        public static float DeltaAngle(float current, float target)
+        {
+            float delta = (target - current) % 360;
+            return delta > 180 ? delta - 360 : delta <= -180 ? delta + 360 : delta;
         }
     }
 

@@ -32,9 +32,12 @@ namespace UnityEngine
     {
         public static Vector3 mousePosition;
         public static bool mouseHeld;        // the stand-in's own: a touch held down, set by the example
+        public static bool mouseDown;        // the stand-in's own: a touch begun in this frame only
         public static KeyCode keyDown;       // the stand-in's own: a key pressed in this frame only
 
         public static bool GetMouseButton(int button) => button == 0 && mouseHeld;
+
+        public static bool GetMouseButtonDown(int button) => button == 0 && mouseDown;
 
         public static bool GetKeyDown(KeyCode key) => key != KeyCode.None && keyDown == key;
     }
@@ -131,6 +134,7 @@ namespace UnityEngine
                     behaviour.Call(method);
                 }
                 Input.keyDown = KeyCode.None;
+                Input.mouseDown = false;
             }
             finally
             {

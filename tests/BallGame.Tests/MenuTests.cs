@@ -29,7 +29,7 @@ public class MenuTests
     public void TappingTheBigCircleReopensTheMenuOnTheLevelScreen()
     {
         Game game = new Game();
-        Assert.DoesNotContain("scene 0 loaded", game.Show("click 0.5 1.5", "wait 0.3"));
+        Assert.Equal("sound: button\n", game.Show("click 0.5 1.5", "wait 0.3"));
         string shown = game.Show("wait 0.2", "show");
         Assert.Contains("scene 0 loaded", shown);
         Assert.Contains("scene 0, level screen", shown);

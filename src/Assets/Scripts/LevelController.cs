@@ -87,7 +87,7 @@ public class LevelController : MonoBehaviour
             if (!ObjectController._Instance.levelComplete.activeInHierarchy || !LevelController._Instance.isLevelSet) // is this level complete 
             {
                 LevelController._Instance.levelPlayTime += Time.deltaTime;
-                if (!LevelController._Instance.isHintShow && LevelController._Instance.levelPlayTime > 80 && LevelController._Instance.levelPlayTime < 80.1f)
+                if (!LevelController._Instance.isHintShow && LevelController._Instance.levelPlayTime > 80 && LevelController._Instance.levelPlayTime - Time.deltaTime <= 80)
                 {
                     Vector2 tempScale = ObjectController._Instance.HintButton.transform.localScale;
                     ObjectController._Instance.HintButton.transform.localScale = new Vector2(tempScale.x * 3, tempScale.y * 3);
@@ -385,8 +385,7 @@ public class LevelController : MonoBehaviour
         float radiusX = goList[hint.GetGoIndex()].GetComponent<Renderer>().bounds.size.x / 2;
         float radiusY = goList[hint.GetGoIndex()].GetComponent<Renderer>().bounds.size.y / 2;
 
-        if (goList[hint.GetGoIndex()].rotation.eulerAngles.z < hint.GetGoAngle() + TollerenceAngle
-        && goList[hint.GetGoIndex()].rotation.eulerAngles.z > hint.GetGoAngle() - TollerenceAngle)
+        if (Mathf.Abs(Mathf.DeltaAngle(goList[hint.GetGoIndex()].rotation.eulerAngles.z, hint.GetGoAngle())) < TollerenceAngle)
         {
             // shape angle is matched ...... 
 

@@ -50,7 +50,7 @@ public class CircleClickController : MonoBehaviour {
 				float objectSizeY = ObjectController._Instance.circle.GetComponent<Renderer>().bounds.size.y/2;
 				float objectPositionX = ObjectController._Instance.circle.transform.position.x;
 				float objectPositionY = ObjectController._Instance.circle.transform.position.y;
-				if (IsObjectClicked (mousePoint, objectPositionX, objectPositionY, objectSizeX, objectSizeY)) {
+				if (Input.GetMouseButtonDown(0) && IsObjectClicked (mousePoint, objectPositionX, objectPositionY, objectSizeX, objectSizeY)) {
 					ButtonController._Instance.SetLevelScreen ();
 				}
 			}

@@ -95,14 +95,14 @@ public class CollisionController : MonoBehaviour {
 	}
 
 	private void Star2 () {
-		ObjectController._Instance.starParticle.position = ObjectController._Instance.star2.transform.position;
+		Instantiate(ObjectController._Instance.starParticle,Camera.main.ScreenToWorldPoint(ObjectController._Instance.star2.transform.position),Quaternion.identity);
 		ObjectController._Instance.star2.SetActive (true);
 		Invoke ("SetSmile", 1.0f);
 		ObjectController._Instance.smile.GetComponent<Animator>().speed = 0;
 	}
 
 	private void Star3 () {
-		ObjectController._Instance.starParticle.position = ObjectController._Instance.star3.transform.position;
+		Instantiate(ObjectController._Instance.starParticle,Camera.main.ScreenToWorldPoint(ObjectController._Instance.star3.transform.position),Quaternion.identity);
 		ObjectController._Instance.star3.SetActive (true);	
 		Invoke ("SmileAnimation", 1.0f);
 	}
