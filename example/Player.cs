@@ -35,7 +35,7 @@ public class Player
         {
             case null:
                 break;
-            case "click" when words.Length == 3:
+            case "click" when words.Length == 3 && IsNumber(words[1]) && IsNumber(words[2]):
                 Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(Number(words[1]), Number(words[2]), 0));
                 Input.mouseHeld = Input.mouseDown = true;
                 Frames(TapFrames);
@@ -51,7 +51,7 @@ public class Player
                 Input.keyDown = KeyCode.Escape;
                 Frames(1);
                 break;
-            case "wait" when words.Length == 2:
+            case "wait" when words.Length == 2 && IsNumber(words[1]):
                 Frames((int)Math.Round(Number(words[1]) / PlayerLoop.step));
                 break;
             case "show":
@@ -67,6 +67,8 @@ public class Player
     }
 
     private static float Number(string word) => float.Parse(word, CultureInfo.InvariantCulture);
+
+    private static bool IsNumber(string word) => float.TryParse(word, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _);
 
     private static void Frames(int count)
     {

@@ -29,6 +29,8 @@ public class MenuTests
     public void TappingTheBigCircleReopensTheMenuOnTheLevelScreen()
     {
         Game game = new Game();
+        Assert.StartsWith("commands:", game.Show("click 0 O.5"));
+        Assert.StartsWith("commands:", game.Show("wait 1s"));
         Assert.Equal("sound: button\n", game.Show("click 0.5 1.5", "wait 0.3"));
         string shown = game.Show("wait 0.2", "show");
         Assert.Contains("scene 0 loaded", shown);
