@@ -18,7 +18,7 @@ public class Player
         this.output = output;
         PlayerLoop.output = output.WriteLine;
         PlayerLoop.quit = false;
-        Input.mouseHeld = false;
+        Input.mouseHeld = Input.mouseDown = false;
         Time.timeScale = 1;
         PlayerPrefs.path = prefsFile;
         SceneManager.RegisterScene(0, Scenes.BuildMenu);
