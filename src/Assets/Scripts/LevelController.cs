@@ -182,15 +182,15 @@ public class LevelController : MonoBehaviour
         Transform transform = null;
         if (shape.GetShapeType() == 1)
         {
-            transform = Instantiate(ObjectController._Instance.square, new Vector2(shape.GetPosition().x, shape.GetPosition().y), Quaternion.identity) as Transform;
+            transform = Instantiate(ObjectController._Instance.square, new Vector2(shape.GetPosition().x, shape.GetPosition().y), Quaternion.identity);
         }
         else if (shape.GetShapeType() == 2)
         {
-            transform = Instantiate(ObjectController._Instance.triangle, new Vector2(shape.GetPosition().x, shape.GetPosition().y), Quaternion.identity) as Transform;
+            transform = Instantiate(ObjectController._Instance.triangle, new Vector2(shape.GetPosition().x, shape.GetPosition().y), Quaternion.identity);
         }
         else if (shape.GetShapeType() == 3)
         {
-            transform = Instantiate(ObjectController._Instance.circle, new Vector2(shape.GetPosition().x, shape.GetPosition().y), Quaternion.identity) as Transform;
+            transform = Instantiate(ObjectController._Instance.circle, new Vector2(shape.GetPosition().x, shape.GetPosition().y), Quaternion.identity);
         }
         transform.Rotate(shape.GetAngle());
         if (isStoneShape)
