@@ -134,7 +134,7 @@ public class LevelController : MonoBehaviour
     private void setSceneParameter()
     {
         int index = 0;
-        int index1 = 0;
+        int stoneIndex = 0;
 
         ObjectController._Instance.ball.transform.position = LevelDesigner._Instance.GetBallPosition();
         ObjectController._Instance.basket.transform.position = LevelDesigner._Instance.GetBasketPosition();
@@ -163,7 +163,7 @@ public class LevelController : MonoBehaviour
             Transform p = DrawShape(shape, true);
             if (p != null)
             {
-                stoneList[index1++] = p;
+                stoneList[stoneIndex++] = p;
             }
 
         }
@@ -443,12 +443,12 @@ public class LevelController : MonoBehaviour
     {
         int level = PlayerPrefs.GetInt("Level");
         LevelController._Instance.level = level;
-        int temp = LevelController._Instance.level % LevelController._Instance.maxLevelAsEasy;
-        if (temp == 0)
+        int displayLevelNo = LevelController._Instance.level % LevelController._Instance.maxLevelAsEasy;
+        if (displayLevelNo == 0)
         {
             return LevelController._Instance.maxLevelAsEasy;
         }
-        return temp;
+        return displayLevelNo;
     }
     public int GetDisplayLevel(int level)
     {

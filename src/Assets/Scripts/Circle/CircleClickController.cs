@@ -85,18 +85,18 @@ public class CircleClickController : MonoBehaviour {
 	Transform identifyGameObject(Vector3 clickPoint){
 		Transform[] transforms = LevelController._Instance.GetTransforms ();
 
-		foreach (Transform transform1 in transforms) {
-			if (transform1 == null) {
+		foreach (Transform shape in transforms) {
+			if (shape == null) {
 				continue;
 			}
-			float objectSizeX = transform1.GetComponent<Renderer> ().bounds.size.x / 2;
-			float objectSizeY = transform1.GetComponent<Renderer> ().bounds.size.y / 2;
-			float objectPositionX = transform1.position.x;
-			float objectPositionY = transform1.position.y;
+			float objectSizeX = shape.GetComponent<Renderer> ().bounds.size.x / 2;
+			float objectSizeY = shape.GetComponent<Renderer> ().bounds.size.y / 2;
+			float objectPositionX = shape.position.x;
+			float objectPositionY = shape.position.y;
 			//Check if the currently clicked game object was clicked or not
 			if ((clickPoint.x >= (objectPositionX - objectSizeX)) && clickPoint.x <= (objectPositionX + objectSizeX) && clickPoint.y >= (objectPositionY - objectSizeY) && clickPoint.y <= (objectPositionY + objectSizeY)) { 
-				if (!isAlreadyAdded(transform1)) {
-					return transform1;
+				if (!isAlreadyAdded(shape)) {
+					return shape;
 				}
 			}
 		}
@@ -114,12 +114,12 @@ public class CircleClickController : MonoBehaviour {
 		return ray.origin + ray.direction;
 	}
 
-	bool isAlreadyAdded(Transform transform1){
+	bool isAlreadyAdded(Transform shape){
 		foreach (Transform t in _Instance.playableCircle) {
 			if (t != null && LevelController._Instance != null && t.position.x.Equals (LevelController._Instance.HintPosition.x) && t.position.y.Equals (LevelController._Instance.HintPosition.y)) {
 				PerformHintOperation ();
 			}
-			if (t != null && t.position.Equals (transform1.position)) {
+			if (t != null && t.position.Equals (shape.position)) {
 				return true;
 			}
 		}

@@ -214,14 +214,14 @@ public class ButtonController : MonoBehaviour {
 		ObjectController._Instance.Hard.GetComponent<Image> ().color = new Color (16/255f, 72/255f, 60/255f);
 	}
 
-	public void SetLevelBox(GameObject LevelBox1) {		
+	public void SetLevelBox(GameObject levelBox) {		
 		int levelNo = 1;
-		for(int i = 0; i < LevelBox1.transform.childCount; i++) {
-			string flag = LevelBox1.transform.GetChild(i).tag;
-			if(flag.Equals("lock") && LevelBox1.transform.GetChild(i).gameObject.activeInHierarchy) {
+		for(int i = 0; i < levelBox.transform.childCount; i++) {
+			string childTag = levelBox.transform.GetChild(i).tag;
+			if(childTag.Equals("lock") && levelBox.transform.GetChild(i).gameObject.activeInHierarchy) {
 				return;
-			} else if(flag.Equals("LevelNo")) {
-				levelNo = System.Convert.ToInt32(LevelBox1.transform.GetChild(i).GetComponent<Text>().text);
+			} else if(childTag.Equals("LevelNo")) {
+				levelNo = System.Convert.ToInt32(levelBox.transform.GetChild(i).GetComponent<Text>().text);
 			}
 		}
 		AudioManager._Instance.ButtonSound ();
